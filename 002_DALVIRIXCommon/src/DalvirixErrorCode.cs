@@ -26,6 +26,18 @@ namespace DALVIRIX.Common
         /// <summary>文件/文档错误</summary>
         FileError = 5001,
 
+        /// <summary>服务端错误</summary>
+        ServerError = 6001,
+
+        /// <summary>需要重新登录</summary>
+        LoginIsRequired = 7001,
+
+        /// <summary>获取或刷新 Token 错误</summary>
+        API_TOKEN_ERROR = 8001,
+
+        /// <summary>不支持的 API 调用</summary>
+        API_METHOD_NOT_SUPPORTED = 8002,
+
         /// <summary>未预期错误</summary>
         UnexpectedError = 9001,
     }

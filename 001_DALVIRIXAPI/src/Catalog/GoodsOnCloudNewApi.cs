@@ -14,17 +14,17 @@ namespace DALVIRIX.API.Catalog
         /// 查询GoodsOnCloudNews信息
         /// </summary>
         /// <returns>查询GoodsOnCloudNews信息</returns>
-        public List<SearchGoodsOnCloudNewDto> PostSearchGoodsOnCloudNewsByFilter(SearchGoodsOnCloudNewsRequest filter)
+        public List<GoodsOnCloudNewModel> PostSearchGoodsOnCloudNewsByFilter(SearchGoodsOnCloudNewsRequest filter)
         {
             // An empty reply returns this empty list; only a non-empty body replaces it.
-            var result = new List<SearchGoodsOnCloudNewDto>();
+            var result = new List<GoodsOnCloudNewModel>();
             //请求获取后端数据
 
             var pSearchInfo = PostApiResult(ApiCollection.PostSearchGoodsOnCloudNews, filter);
             if (!string.IsNullOrEmpty(pSearchInfo))
             {
                 // A body of the JSON literal null yields null, not the empty list.
-                result = JsonConvert.DeserializeObject<List<SearchGoodsOnCloudNewDto>>(pSearchInfo);
+                result = JsonConvert.DeserializeObject<List<GoodsOnCloudNewModel>>(pSearchInfo);
             }
 
             return result;
@@ -34,18 +34,18 @@ namespace DALVIRIX.API.Catalog
         /// 查询GoodsOnCloudNews信息V2
         /// </summary>
         /// <returns>查询GoodsOnCloudNews信息V2</returns>
-        public List<SearchGoodsOnCloudNewDto> PostSearchGoodsOnCloudNewsV2ByFilter(SearchGoodsOnCloudNewsRequest filter)
+        public List<GoodsOnCloudNewModel> PostSearchGoodsOnCloudNewsV2ByFilter(SearchGoodsOnCloudNewsRequest filter)
         {
             // Same shape as the first search, but it posts to the V2 endpoint; the filter type and
             // result type are shared with it.
-            var result = new List<SearchGoodsOnCloudNewDto>();
+            var result = new List<GoodsOnCloudNewModel>();
             //请求获取后端数据
 
             var pSearchInfo = PostApiResult(ApiCollection.PostSearchGoodsOnCloudNewsV2, filter);
             // Only a non-empty reply is parsed; an empty one leaves the empty list in place.
             if (!string.IsNullOrEmpty(pSearchInfo))
             {
-                result = JsonConvert.DeserializeObject<List<SearchGoodsOnCloudNewDto>>(pSearchInfo);
+                result = JsonConvert.DeserializeObject<List<GoodsOnCloudNewModel>>(pSearchInfo);
             }
 
             return result;
@@ -76,11 +76,11 @@ namespace DALVIRIX.API.Catalog
         /// </summary>
         /// <param name="request">CreateGoodsOnCloudNewFullRequest</param>
         /// <returns>json string</returns>
-        public List<CreateGoodsOnCloudNewDto> PostCreateGoodsOnCloudNewFull(CreateGoodsOnCloudNewFullRequest request)
+        public List<CreateGoodsOnCloudNewDetailModel> PostCreateGoodsOnCloudNewFull(CreateGoodsOnCloudNewFullRequest request)
         {
             // No empty check: an empty reply deserializes to null, so the caller gets null rather
             // than an empty list.
-            return JsonConvert.DeserializeObject<List<CreateGoodsOnCloudNewDto>>(PostApiResult(ApiCollection.PostCreateGoodsOnCloudNewFull, request));
+            return JsonConvert.DeserializeObject<List<CreateGoodsOnCloudNewDetailModel>>(PostApiResult(ApiCollection.PostCreateGoodsOnCloudNewFull, request));
         }
 
         /// <summary>
@@ -120,10 +120,10 @@ namespace DALVIRIX.API.Catalog
         /// </summary>
         /// <param name="request">CreateGoodsOnCloudNewRequest</param>
         /// <returns>json string</returns>
-        public List<CreateGoodsOnCloudNewDto> PostCreateGoodsOnCloudNew(CreateGoodsOnCloudNewRequest request)
+        public List<CreateGoodsOnCloudNewDetailModel> PostCreateGoodsOnCloudNew(CreateGoodsOnCloudNewRequest request)
         {
             // As with the full create, an empty reply gives null rather than an empty list.
-            return JsonConvert.DeserializeObject<List<CreateGoodsOnCloudNewDto>>(PostApiResult(ApiCollection.PostCreateGoodsOnCloudNew, request));
+            return JsonConvert.DeserializeObject<List<CreateGoodsOnCloudNewDetailModel>>(PostApiResult(ApiCollection.PostCreateGoodsOnCloudNew, request));
         }
 
         /// <summary>
@@ -143,10 +143,10 @@ namespace DALVIRIX.API.Catalog
         /// </summary>
         /// <param name="request">RefreshGoodsOnCloudNewsRequest</param>
         /// <returns>json string</returns>
-        public List<RefreshGoodsOnCloudNewDetailDto> PostRefreshGoodsOnCloudNew(RefreshGoodsOnCloudNewsRequest request)
+        public List<GoodsOnCloudNewDetailModel> PostRefreshGoodsOnCloudNew(RefreshGoodsOnCloudNewsRequest request)
         {
             // The reply is read as a list of detail entries; an empty reply gives null.
-            return JsonConvert.DeserializeObject<List<RefreshGoodsOnCloudNewDetailDto>>(PostApiResult(ApiCollection.PostRefreshGoodsOnCloudNew, request));
+            return JsonConvert.DeserializeObject<List<GoodsOnCloudNewDetailModel>>(PostApiResult(ApiCollection.PostRefreshGoodsOnCloudNew, request));
         }
 
         /// <summary>
@@ -197,9 +197,9 @@ namespace DALVIRIX.API.Catalog
         /// </summary>
         /// <param name="request">UpdateJsonContentBySNRequest</param>
         /// <returns>json string</returns>
-        public List<SearchGoodsOnCloudNewDetailDto> PostUpdateJsonContentBySN(UpdateJsonContentBySNRequest request)
+        public List<GoodsOnCloudNewDetailModel> PostUpdateJsonContentBySN(UpdateJsonContentBySNRequest request)
         {
-            var result = new List<SearchGoodsOnCloudNewDetailDto>();
+            var result = new List<GoodsOnCloudNewDetailModel>();
 
             // The endpoint constant is named for a PUT, but the request goes through the POST
             // helper.
@@ -212,7 +212,7 @@ namespace DALVIRIX.API.Catalog
             }
 
             // A reply of the JSON literal null still produces null here.
-            result = JsonConvert.DeserializeObject<List<SearchGoodsOnCloudNewDetailDto>>(pSearchInfo);
+            result = JsonConvert.DeserializeObject<List<GoodsOnCloudNewDetailModel>>(pSearchInfo);
             return result;
         }
     }

@@ -15,19 +15,19 @@ namespace DALVIRIX.API.Catalog
         /// 查询代理IP配置列表
         /// </summary>
         /// <returns>代理ip配置列表</returns>
-        public List<ProxyConfig> PostSearchProxyConfigs(SearchProxyConfigsRequest filter)
+        public List<ProxyConfigDto> PostSearchProxyConfigs(SearchProxyConfigsRequest filter)
         {
-            var result = new List<ProxyConfig>();
+            var result = new List<ProxyConfigDto>();
 
             var pSearchProxyConfigs = PostApiResult(ApiCollection.PostSearchProxyConfigs, filter);
             if (!string.IsNullOrEmpty(pSearchProxyConfigs))
             {
-                result = JsonConvert.DeserializeObject<List<ProxyConfig>>(pSearchProxyConfigs);
+                result = JsonConvert.DeserializeObject<List<ProxyConfigDto>>(pSearchProxyConfigs);
             }
 
             // The null-coalescing fallback also covers a reply of the JSON literal null, so this
             // method never returns null.
-            return result ?? new List<ProxyConfig>();
+            return result ?? new List<ProxyConfigDto>();
         }
 
         /// <summary>

@@ -17,7 +17,7 @@ namespace DALVIRIX.Common.Tool
     public static class DalvirixTool
     {
         private const string DalvirixTempFolfer = @"C:\DALVIRIX\Temp";
-        private const string DalvirixLogFolfer = @"C:\DALVIRIX\Logs";
+        internal const string DalvirixLogFolfer = @"C:\DALVIRIX\Logs";
 
         private const string PhonePattern = @"(1[3-9]\d{9}\-\d{4})|(1[3-9]\d{9})";
         private const string JdOrderNoPattern = @"([2-3]\d{11})";

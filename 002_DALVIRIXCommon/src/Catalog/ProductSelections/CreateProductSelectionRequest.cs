@@ -1,0 +1,33 @@
+namespace DALVIRIX.Common.Catalog.ProductSelections
+{
+    /// <summary>
+    /// 创建随机选品配置请求
+    /// </summary>
+    public class CreateProductSelectionRequest
+    {
+        /// <summary>
+        /// 平台
+        /// </summary>
+        public int Platform { get; set; }
+
+        /// <summary>
+        /// 商品ID
+        /// </summary>
+        public string GoodsId { get; set; }
+
+        /// <summary>
+        /// 商品名称
+        /// </summary>
+        public string GoodsName { get; set; }
+
+        /// <summary>
+        /// 商品链接
+        /// </summary>
+        public string GoodsUrl { get; set; }
+
+        /// <summary>
+        /// 商品JSON
+        /// </summary>
+        public string JsonContent { get; set; }
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+using System.IO;
+
+namespace DALVIRIX.Common.Tool
+{
+    /// <summary>
+    /// Appends timestamped lines to today's yyyyMMdd.hsmslog in the log folder, the folder whose
+    /// old logs DalvirixTool.RemoveDalvirixTempFiles removes.
+    /// </summary>
+    public static class LogTool
+    {
+        private static readonly object _lockObj = new object();
+
+        public static void Error(string message)
+        {
+            Write("ERROR", message);
+        }
+
+        public static void Debug(string message)
+        {
+            Write("DEBUG", message);
+        }
+
+        private static void Write(string level, string message)
+        {
+            lock (_lockObj)
+            {
+                Directory.CreateDirectory(DalvirixTool.DalvirixLogFolfer);
+                var file = Path.Combine(DalvirixTool.DalvirixLogFolfer, DateTime.Now.ToString("yyyyMMdd") + ".hsmslog");
+                File.AppendAllText(file, $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{level}] {message}{Environment.NewLine}");
+            }
+        }
+    }
+}
