@@ -7,7 +7,14 @@ namespace DALVIRIX.Tests
 {
     public class ErrorAndLogTests
     {
-        private static string TodayLog() => File.ReadAllText(Path.Combine(@"C:\DALVIRIX\Logs", DateTime.Now.ToString("yyyyMMdd") + ".hsmslog"));
+        private static string TodayLog()
+        {
+            var file = Path.Combine(@"C:\DALVIRIX\Logs", DateTime.Now.ToString("yyyyMMdd") + ".hsmslog");
+            using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+            {
+                return reader.ReadToEnd();
+            }
+        }
 
         [Fact]
         public void HandleFlattensAnUnexpectedExceptionAndLogsIt()

@@ -27,7 +27,13 @@ namespace DALVIRIX.Common.Tool
             {
                 Directory.CreateDirectory(DalvirixTool.DalvirixLogFolfer);
                 var file = Path.Combine(DalvirixTool.DalvirixLogFolfer, DateTime.Now.ToString("yyyyMMdd") + ".hsmslog");
-                File.AppendAllText(file, $"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{level}] {message}{Environment.NewLine}");
+                // Shared for reading and writing, so a viewer that keeps the log open does not
+                // make logging fail.
+                using (var stream = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))
+                using (var writer = new StreamWriter(stream))
+                {
+                    writer.WriteLine($"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff} [{level}] {message}");
+                }
             }
         }
     }
