@@ -29,6 +29,7 @@ namespace DalvirixServer
             Identity = new IdentityRoutes(this);
             Base = new BaseRoutes(this);
             Shops = new ShopRoutes(this);
+            Proxies = new ProxyRoutes(this);
         }
 
         public string Prefix { get; }
@@ -38,6 +39,8 @@ namespace DalvirixServer
         public BaseRoutes Base { get; }
 
         public ShopRoutes Shops { get; }
+
+        public ProxyRoutes Proxies { get; }
 
         /// <summary>
         /// Adds a route; a {name} segment takes one path segment.
