@@ -30,6 +30,7 @@ namespace DalvirixServer
             Base = new BaseRoutes(this);
             Shops = new ShopRoutes(this);
             Proxies = new ProxyRoutes(this);
+            Goods = new GoodsRoutes(this);
         }
 
         public string Prefix { get; }
@@ -41,6 +42,8 @@ namespace DalvirixServer
         public ShopRoutes Shops { get; }
 
         public ProxyRoutes Proxies { get; }
+
+        public GoodsRoutes Goods { get; }
 
         /// <summary>
         /// Adds a route; a {name} segment takes one path segment.
