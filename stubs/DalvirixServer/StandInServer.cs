@@ -31,6 +31,7 @@ namespace DalvirixServer
             Shops = new ShopRoutes(this);
             Proxies = new ProxyRoutes(this);
             Goods = new GoodsRoutes(this);
+            Packages = new PackageRoutes(this);
         }
 
         public string Prefix { get; }
@@ -44,6 +45,8 @@ namespace DalvirixServer
         public ProxyRoutes Proxies { get; }
 
         public GoodsRoutes Goods { get; }
+
+        public PackageRoutes Packages { get; }
 
         /// <summary>
         /// Adds a route; a {name} segment takes one path segment.

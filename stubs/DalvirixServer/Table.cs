@@ -52,5 +52,14 @@ namespace DalvirixServer
             _rows.Remove(Get(id));
             return id;
         }
+
+        /// <summary>
+        /// Deletes the rows of the ids and answers how many there were; unknown ids are passed over.
+        /// </summary>
+        public int DeleteAll(IEnumerable<string> ids)
+        {
+            var set = new HashSet<string>(ids ?? Enumerable.Empty<string>());
+            return _rows.RemoveAll(r => set.Contains((string)IdProperty.GetValue(r)));
+        }
     }
 }

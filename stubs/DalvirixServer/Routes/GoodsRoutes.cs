@@ -41,7 +41,7 @@ namespace DalvirixServer
 
             server.Map("POST", "userproductselection", CreateUserSelection);
             server.Map("POST", "userproductselection/search", SearchUserSelections);
-            server.Map("POST", "userproductselection/batchdelete", BatchDeleteUserSelections);
+            server.Map("POST", "userproductselection/batchdelete", r => _userSelections.DeleteAll(r.Body<DeleteBatchUserProductSelectionRequest>().Ids).ToString());
             server.Map("DELETE", "userproductselection/{id}", r => _userSelections.Delete(r["id"]));
             server.Map("POST", "userproductselection/searchwithid", r => r.Body<SearchProductSelectionsByIdRequest>().Ids.Select(_selections.Find).Where(s => s != null).Select(WithAge).ToList());
             server.Map("POST", "userproductselection/update", UpdateUserSelectionStatus);
@@ -127,17 +127,6 @@ namespace DalvirixServer
             var filter = request.Body<SearchUserProductSelectionsRequest>();
             return _userSelections.Rows.Where(u => u.UserId == request.Account.Id && Match.Is(u.ProductSelectionId, filter.ProductSelectionId)
                 && Match.Is(u.Sn, filter.Sn) && Match.Is(u.Status, filter.Status)).ToList();
-        }
-
-        /// <summary>
-        /// Answers how many of the ids were deleted; unknown ids are passed over.
-        /// </summary>
-        private object BatchDeleteUserSelections(ApiRequest request)
-        {
-            var ids = request.Body<DeleteBatchUserProductSelectionRequest>().Ids ?? new List<string>();
-            var rows = ids.Select(_userSelections.Find).Where(u => u != null).ToList();
-            rows.ForEach(u => _userSelections.Delete(u.Id));
-            return rows.Count.ToString();
         }
 
         private object UpdateUserSelectionStatus(ApiRequest request)
