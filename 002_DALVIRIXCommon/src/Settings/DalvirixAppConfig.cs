@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 
 namespace DALVIRIX.Common.Settings
@@ -9,8 +10,17 @@ namespace DALVIRIX.Common.Settings
     {
         private static readonly DalvirixAppConfig _instance = new DalvirixAppConfig();
 
+        private readonly KeyValueConfigurationCollection _settings;
+
+        /// <summary>
+        /// Opens the AppDomain's configuration file itself rather than going through
+        /// ConfigurationManager.AppSettings: under Mono, once System.Web's HttpUtility has been
+        /// used (DalvirixTool.DalvirixUrlEncode), AppSettings no longer sees that file.
+        /// </summary>
         private DalvirixAppConfig()
         {
+            var fileMap = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            _settings = ConfigurationManager.OpenMappedExeConfiguration(fileMap, ConfigurationUserLevel.None).AppSettings.Settings;
         }
 
         public static DalvirixAppConfig GetInstance()
@@ -23,7 +33,7 @@ namespace DALVIRIX.Common.Settings
         /// </summary>
         public string Value(string key)
         {
-            return ConfigurationManager.AppSettings[key];
+            return _settings[key]?.Value;
         }
     }
 }
