@@ -9,6 +9,10 @@ using Xunit;
 
 namespace DALVIRIX.Tests
 {
+    /// <summary>
+    /// In the server collection, as a test there initializes the same singleton service.
+    /// </summary>
+    [Collection("Server")]
     public class CosUploadTests
     {
         private static readonly CosConfigModel Config = new CosConfigModel
