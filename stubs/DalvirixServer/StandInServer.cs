@@ -27,9 +27,9 @@ namespace DalvirixServer
             Prefix = prefix.EndsWith("/") ? prefix : prefix + "/";
             _listener.Prefixes.Add(Prefix);
             Identity = new IdentityRoutes(this);
-            Base = new BaseRoutes(this);
-            Shops = new ShopRoutes(this);
-            Proxies = new ProxyRoutes(this);
+            new BaseRoutes(this);
+            new ShopRoutes(this);
+            new ProxyRoutes(this);
             Goods = new GoodsRoutes(this);
             Packages = new PackageRoutes(this);
         }
@@ -37,12 +37,6 @@ namespace DalvirixServer
         public string Prefix { get; }
 
         public IdentityRoutes Identity { get; }
-
-        public BaseRoutes Base { get; }
-
-        public ShopRoutes Shops { get; }
-
-        public ProxyRoutes Proxies { get; }
 
         public GoodsRoutes Goods { get; }
 
