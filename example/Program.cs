@@ -16,6 +16,12 @@ namespace Example
     {
         public static int Main(string[] args)
         {
+            if (args.Length < 2)
+            {
+                Console.WriteLine("usage: Example.exe PHONE PASSWORD");
+                return 1;
+            }
+
             try
             {
                 DalvirixRestClient.CreateInstance(args[0], args[1]);

@@ -69,6 +69,7 @@ namespace DALVIRIX.Tests
             Assert.Equal("壹仟零伍元伍角整", DalvirixTool.CmycurD(1005.50M));
             Assert.Equal("壹拾万元零壹分", DalvirixTool.CmycurD(-100000.01M));
             Assert.Equal("壹亿元整", DalvirixTool.CmycurD(100000000M));
+            Assert.Equal("壹亿壹仟万元整", DalvirixTool.CmycurD(110000000M));
             Assert.Equal("零元整", DalvirixTool.CmycurD(0M));
             Assert.Equal("溢出", DalvirixTool.CmycurD(10000000000000M));
         }

@@ -6,7 +6,6 @@ using DALVIRIX.Common.Catalog.UserProductSelections;
 using DALVIRIX.Common.Model;
 using DALVIRIX.Common.Tool;
 using DalvirixServer;
-using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -45,7 +44,7 @@ namespace DALVIRIX.Tests
             var sn = DalvirixTool.GenerateSn(DalvirixSnType.GoodsOnCloud);
             new GoodsOnCloudNewApi().PostCreateGoodsOnCloudNew(new CreateGoodsOnCloudNewRequest { Sn = sn, Links = new List<string> { JdLink } });
             var api = new UserProductSelectionApi();
-            var ids = Enumerable.Range(0, 3).Select(_ => JsonConvert.DeserializeObject<string>(api.PostCreateUserProductSelection(new CreateUserProductSelectionRequest { ProductSelectionId = selectionId, Sn = sn }))).ToList();
+            var ids = Enumerable.Range(0, 3).Select(_ => api.PostCreateUserProductSelection(new CreateUserProductSelectionRequest { ProductSelectionId = selectionId, Sn = sn })).ToList();
 
             Assert.Equal(ids, api.PostSearchUserProductSelection(new SearchUserProductSelectionsRequest { Sn = sn }).Select(u => u.Id));
             Assert.Equal("ups-1", api.PostSearchProductSelectionByIds(new SearchProductSelectionsByIdRequest { Ids = new List<string> { selectionId, "none" } }).Single().GoodsId);

@@ -883,6 +883,7 @@ namespace DALVIRIX.Common.Tool
                         if (j >= 11)
                         {
                             ch1 = "";
+                            ch2 = str2.Substring(i, 1);
                             nzero = nzero + 1;
                         }
                         else

@@ -190,7 +190,7 @@ namespace DalvirixServer
                     where Match.Is(detail.Platform, filter.Platform) && Match.Is(detail.Result, filter.Result)
                     select new GoodsOnCloudNewModel
                     {
-                        Id = batch.Id, Sn = batch.Sn, ShopName = batch.ShopName, MiaoshouCookieValue = batch.MiaoshouCookieValue, Status = batch.Status,
+                        Id = detail.Id, Sn = batch.Sn, ShopName = batch.ShopName, MiaoshouCookieValue = batch.MiaoshouCookieValue, Status = batch.Status,
                         BasicId = batch.Id, SnId = detail.SnId, Link = detail.Link, Platform = detail.Platform, PlatformLabel = PlatformLabel(detail.Platform),
                         Result = detail.Result, ResultLabel = ResultLabel(detail.Result), GoodsId = detail.GoodsId, GoodsName = detail.GoodsName,
                         IsLast = detail.IsLast, ChildStatus = detail.Status, CreatedOn = batch.CreatedOn,
@@ -267,7 +267,7 @@ namespace DalvirixServer
         {
             var server = request.Body<CreateOrUpdateGoodsOnCloudNewServerRequest>();
             ApiError.Require(server.ServerId, nameof(server.ServerId));
-            var id = server.Id ?? _servers.Rows.FirstOrDefault(s => s.ServerId == server.ServerId)?.Id;
+            var id = string.IsNullOrEmpty(server.Id) ? _servers.Rows.FirstOrDefault(s => s.ServerId == server.ServerId)?.Id : server.Id;
             var row = _servers.Save(id, server);
             row.PlatformLabel = PlatformLabel(row.Platform);
             return row.Id;

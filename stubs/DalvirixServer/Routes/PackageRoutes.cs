@@ -156,7 +156,7 @@ namespace DalvirixServer
         private object DeductByDetails(ApiRequest request)
         {
             var ids = request.Body<DeductByDetailIdsRequest>().DetailIds ?? new List<string>();
-            return Deduct(request.Account, ids.Select(id => _goods.FindDetail(id) ?? throw ApiError.NotFound($"云上商品 {id} 不存在。")).ToList());
+            return Deduct(request.Account, ids.Distinct().Select(id => _goods.FindDetail(id) ?? throw ApiError.NotFound($"云上商品 {id} 不存在。")).ToList());
         }
 
         /// <summary>

@@ -32,12 +32,12 @@ namespace DalvirixServer
             server.Map("POST", "shops", CreateOrUpdateShop);
             server.Map("GET", "shops/{id}", r => _shops.Find(r["id"]));
             server.Map("GET", "shops/parent/{id}", r => _shops.Find(_shops.Get(r["id"]).ParentId));
-            server.Map("DELETE", "shops/{id}", r => _shops.Delete(r["id"]));
+            server.Map("DELETE", "shops/{id}", DeleteShop);
 
             server.Map("POST", "shops/usershops", AssignUserShops);
             server.Map("POST", "shops/usershops/search", SearchUserShops);
             server.Map("POST", "shops/usershops/keyvalues", r => _userShops.Rows.Where(u => u.UserId == r.Body<GetUserShopKeyValuesRequest>().UserId)
-                .Select(u => new KeyValue(u.ShopId, u.ShopName)).ToList());
+                .Select(WithShopName).Select(u => new KeyValue(u.ShopId, u.ShopName)).ToList());
 
             server.Map("POST", "systemsettings/search", r => _settings.Rows.Where(s => Match.Like(s.Name, r.Body<SearchSystemSettingsRequest>().Name)).ToList());
             server.Map("POST", "systemsettings", CreateOrUpdateSetting);
@@ -98,6 +98,16 @@ namespace DalvirixServer
         }
 
         /// <summary>
+        /// Deletes the shop with the user-shop rows that offer it.
+        /// </summary>
+        private object DeleteShop(ApiRequest request)
+        {
+            var id = _shops.Delete(request["id"]);
+            _userShops.DeleteAll(_userShops.Rows.Where(u => u.ShopId == id).Select(u => u.Id).ToList());
+            return id;
+        }
+
+        /// <summary>
         /// Replaces the shops of the user with the ones the request names.
         /// </summary>
         private object AssignUserShops(ApiRequest request)
@@ -111,7 +121,7 @@ namespace DalvirixServer
             }
             foreach (var shop in shops)
             {
-                _userShops.Add(new UserShopDto { UserId = assignment.UserId, ShopId = shop.Id, ShopName = shop.Name });
+                _userShops.Add(new UserShopDto { UserId = assignment.UserId, ShopId = shop.Id });
             }
             return assignment.UserId;
         }
@@ -119,7 +129,16 @@ namespace DalvirixServer
         private object SearchUserShops(ApiRequest request)
         {
             var filter = request.Body<SearchUserShopsRequest>();
-            return _userShops.Rows.Where(u => Match.Is(u.UserId, filter.UserId) && Match.Like(u.ShopName, filter.ShopName)).ToList();
+            return _userShops.Rows.Select(WithShopName).Where(u => Match.Is(u.UserId, filter.UserId) && Match.Like(u.ShopName, filter.ShopName)).ToList();
+        }
+
+        /// <summary>
+        /// A user-shop row shows its shop's current name.
+        /// </summary>
+        private UserShopDto WithShopName(UserShopDto userShop)
+        {
+            userShop.ShopName = _shops.Get(userShop.ShopId).Name;
+            return userShop;
         }
 
         private object CreateOrUpdateSetting(ApiRequest request)

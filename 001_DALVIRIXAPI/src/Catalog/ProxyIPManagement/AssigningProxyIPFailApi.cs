@@ -16,9 +16,7 @@ namespace DALVIRIX.API.Catalog.ProxyIPManagement
         /// <returns></returns>
         public string PostCreateAssigningProxyIPFailData(CreateAssigningProxyIPFailRequest request)
         {
-            // Returns the raw reply without JSON decoding, so a JSON string reply keeps its
-            // quotes.
-            return PostApiResult(ApiCollection.PostCreateAssigningProxyIPFail, request);
+            return JsonConvert.DeserializeObject<string>(PostApiResult(ApiCollection.PostCreateAssigningProxyIPFail, request));
         }
 
         /// <summary>

@@ -17,9 +17,7 @@ namespace DALVIRIX.API.Catalog.UserProductSelection
         /// <returns>json string</returns>
         public string PostCreateUserProductSelection(CreateUserProductSelectionRequest request)
         {
-            // Returns the raw reply without JSON decoding, so a JSON string reply keeps its
-            // quotes, unlike the other create methods.
-            return PostApiResult(ApiCollection.PostCreateUserProductSelection, request);
+            return JsonConvert.DeserializeObject<string>(PostApiResult(ApiCollection.PostCreateUserProductSelection, request));
         }
 
         /// <summary>
