@@ -173,7 +173,6 @@ namespace DalvirixServer
                 var row = _details.Save(null, detail);
                 row.BasicId = batch.Id;
                 row.IsLast = detail == details.Last();
-                row.CreatedOn = DateTime.Now;
             }
             return details;
         }
@@ -231,16 +230,13 @@ namespace DalvirixServer
             var batch = _batches.Get(change.Id);
             batch.ShopName = change.ShopName ?? batch.ShopName;
             batch.Status = change.Status;
-            batch.LastModifiedOn = DateTime.Now;
             return batch.Id;
         }
 
         private object UpdateDetail(ApiRequest request)
         {
             var change = request.Body<UpdateGoodsOnCloudNewDetailRequest>();
-            var detail = _details.Save(_details.Get(change.Id).Id, change);
-            detail.LastModifiedOn = DateTime.Now;
-            return detail.Id;
+            return _details.Save(_details.Get(change.Id).Id, change).Id;
         }
 
         /// <summary>
