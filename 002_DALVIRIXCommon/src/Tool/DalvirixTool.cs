@@ -746,6 +746,8 @@ namespace DALVIRIX.Common.Tool
             return string.Empty;
         }
 
+        private static readonly Random SnRandom = new Random();
+
         /// <summary>
         /// 根据时间和随机数生成单号
         /// </summary>
@@ -754,11 +756,11 @@ namespace DALVIRIX.Common.Tool
         public static string GenerateSn(DalvirixSnType dalvirixSnType = DalvirixSnType.Default)
         {
             // The result is a 2-digit type prefix, 12 time digits (yyMMddHHmmss) and a 6-digit
-            // random part, 20 characters in all. A new Random per call is seeded from the clock,
-            // so calls close together can repeat the random part.
+            // random part, 20 characters in all. One shared Random serves every call, because a new
+            // one per call is seeded from the clock, so calls close together would repeat it.
             string timeStr = DateTime.Now.ToString("yy-MM-dd-HH-mm-ss").Replace("-", string.Empty);
-            Random rd = new Random();
-            string rdStr = rd.Next(100000, 1000000).ToString();
+            string rdStr;
+            lock (SnRandom) { rdStr = SnRandom.Next(100000, 1000000).ToString(); }
             return GetSnType(dalvirixSnType) + timeStr + rdStr;
         }
 
