@@ -20,14 +20,14 @@ namespace DALVIRIX.API.Caching
         private const string userFileName = "user.json";
         private const string pageConfigFileName = "pageconfig.json";
         private const string shopExpressInfoFileName = "expressinfo.json";
-        private const string commmonFileName = "common.json";
+        private const string commonFileName = "common.json";
         private const string pageFileName = "page.json";
         private const string linkFileName = "link.json";
 
         private readonly string _userBankInfoFile;
         private readonly string _userFile;
         private readonly string _pageConfigFile;
-        private readonly string _commmonFile;
+        private readonly string _commonFile;
         private readonly string _shopExpressInfoFile;
         private readonly string _linkFile;
 
@@ -54,10 +54,10 @@ namespace DALVIRIX.API.Caching
             _userBankInfoFile = Path.Combine(_userCacheFolder, userBankInfoFileName);
             _userFile = Path.Combine(_userCacheFolder, userFileName);
             _pageConfigFile = Path.Combine(_userCacheFolder, pageConfigFileName);
-            _commmonFile = Path.Combine(_userCacheFolder, commmonFileName);
+            _commonFile = Path.Combine(_userCacheFolder, commonFileName);
             _shopExpressInfoFile = Path.Combine(_shopCacheFolder, shopExpressInfoFileName);
             _linkFile = Path.Combine(_linkCacheFolder, linkFileName);
-            this.CheckFileExists(_userBankInfoFile, _userFile, _pageConfigFile, _commmonFile, _shopExpressInfoFile, _linkFile);
+            this.CheckFileExists(_userBankInfoFile, _userFile, _pageConfigFile, _commonFile, _shopExpressInfoFile, _linkFile);
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace DALVIRIX.API.Caching
 
         public string GetCommonCacheByKey(string key)
         {
-            var cacheResult = GetCache<CommonCache>(_commmonFile);
+            var cacheResult = GetCache<CommonCache>(_commonFile);
             if (cacheResult != null)
             {
                 if (cacheResult.CommonDic != null && cacheResult.CommonDic.ContainsKey(key))
@@ -227,7 +227,7 @@ namespace DALVIRIX.API.Caching
         /// </summary>
         public void UpdateCommonCacheByKeyValue(string key, string value)
         {
-            var cacheResult = GetCache<CommonCache>(_commmonFile);
+            var cacheResult = GetCache<CommonCache>(_commonFile);
             if (cacheResult == null)
             {
                 cacheResult = new CommonCache();
@@ -244,7 +244,7 @@ namespace DALVIRIX.API.Caching
             {
                 cacheResult.CommonDic.Add(key, value);
             }
-            UpdateCache(_commmonFile, cacheResult);
+            UpdateCache(_commonFile, cacheResult);
         }
 
         public List<UserBankInfo> GetUserBankInfos()

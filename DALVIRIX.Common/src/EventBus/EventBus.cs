@@ -55,22 +55,22 @@ namespace DALVIRIX.Common.EventBus
         {
             // The delegate is copied under the lock and invoked outside it, so handlers can
             // subscribe or unsubscribe without deadlocking.
-            Delegate dotaEvent = null;
+            Delegate eventDelegate = null;
 
             // 加锁读取委托：避免其他线程同时修改委托，保证读取到有效委托
             lock (_lockObj)
             {
                 if (_eventDict.TryGetValue(eventName, out var eventValue))
                 {
-                    dotaEvent = eventValue;
+                    eventDelegate = eventValue;
                 }
             }
 
             // 类型安全转换：确保订阅与发布类型一致
-            if (dotaEvent != null)
+            if (eventDelegate != null)
             {
                 // A publish with a mismatched type is logged, not thrown, and no handler runs.
-                if (dotaEvent is Action<T> action)
+                if (eventDelegate is Action<T> action)
                 {
                     // 依次执行所有订阅方法（单个异常不影响其他订阅者）
                     foreach (Action<T> invoker in action.GetInvocationList())
@@ -87,7 +87,7 @@ namespace DALVIRIX.Common.EventBus
                 }
                 else
                 {
-                    Tool.LogTool.Error($"EventBus Type Mismatch: Event '{eventName}' expects {dotaEvent.GetType().Name} but published with {typeof(T).Name}");
+                    Tool.LogTool.Error($"EventBus Type Mismatch: Event '{eventName}' expects {eventDelegate.GetType().Name} but published with {typeof(T).Name}");
                 }
             }
         }

@@ -16,8 +16,8 @@ namespace DALVIRIX.Common.Tool
     /// </summary>
     public static class DalvirixTool
     {
-        private const string DalvirixTempFolfer = @"C:\DALVIRIX\Temp";
-        internal const string DalvirixLogFolfer = @"C:\DALVIRIX\Logs";
+        private const string DalvirixTempFolder = @"C:\DALVIRIX\Temp";
+        internal const string DalvirixLogFolder = @"C:\DALVIRIX\Logs";
 
         private const string PhonePattern = @"(1[3-9]\d{9}\-\d{4})|(1[3-9]\d{9})";
         private const string JdOrderNoPattern = @"([2-3]\d{11})";
@@ -31,8 +31,8 @@ namespace DALVIRIX.Common.Tool
         {
             // CreateDirectory does nothing if the folder already exists, so calling this on every
             // request is harmless.
-            Directory.CreateDirectory(DalvirixTempFolfer);
-            return DalvirixTempFolfer;
+            Directory.CreateDirectory(DalvirixTempFolder);
+            return DalvirixTempFolder;
         }
 
         #region Folder
@@ -236,11 +236,11 @@ namespace DALVIRIX.Common.Tool
         /// </summary>
         public static void RemoveDalvirixTempFiles()
         {
-            if (Directory.Exists(DalvirixTempFolfer))
+            if (Directory.Exists(DalvirixTempFolder))
             {
                 try
                 {
-                    DeleteAllFiles(DalvirixTempFolfer, true);
+                    DeleteAllFiles(DalvirixTempFolder, true);
                 }
                 catch (Exception ex)
                 {
@@ -248,7 +248,7 @@ namespace DALVIRIX.Common.Tool
                 }
             }
 
-            if (Directory.Exists(DalvirixLogFolfer))
+            if (Directory.Exists(DalvirixLogFolder))
             {
                 try
                 {
@@ -353,7 +353,7 @@ namespace DALVIRIX.Common.Tool
         /// </summary>
         private static void RemovePass10DayLogs()
         {
-            DirectoryInfo dir = new DirectoryInfo(DalvirixLogFolfer);
+            DirectoryInfo dir = new DirectoryInfo(DalvirixLogFolder);
             int check = int.Parse(DateTime.Now.AddDays(-10).ToString("yyyyMMdd"));
             foreach (FileInfo file in dir.GetFiles())
             {
@@ -379,15 +379,15 @@ namespace DALVIRIX.Common.Tool
             // Returns the first interface with a non-empty physical address, in whatever order the
             // OS lists interfaces. Throws if none has one.
             NetworkInterface[] nis = NetworkInterface.GetAllNetworkInterfaces();
-            string madress = string.Empty;
+            string macAddress = string.Empty;
             foreach (NetworkInterface ni in nis)
             {
-                if (madress == string.Empty)
+                if (macAddress == string.Empty)
                 {
-                    madress = ni.GetPhysicalAddress().ToString();
-                    if (!string.IsNullOrEmpty(madress))
+                    macAddress = ni.GetPhysicalAddress().ToString();
+                    if (!string.IsNullOrEmpty(macAddress))
                     {
-                        return madress;
+                        return macAddress;
                     }
                 }
             }
@@ -513,7 +513,7 @@ namespace DALVIRIX.Common.Tool
                 return false;
 
             string[] aryVerify = "1,0,x,9,8,7,6,5,4,3,2".Split(new char[] { ',' });
-            string[] aryFator = "7,9,10,5,8,4,2,1,6,3,7,9,10,5,8,4,2".Split(new char[] { ',' });
+            string[] aryFactor = "7,9,10,5,8,4,2,1,6,3,7,9,10,5,8,4,2".Split(new char[] { ',' });
             // Check digit: each of the first 17 digits is multiplied by its weight, and the sum
             // mod 11 indexes aryVerify. The last character is lower-cased, so 'X' compares with
             // "x".
@@ -521,7 +521,7 @@ namespace DALVIRIX.Common.Tool
             int sum = 0;
             for (int i = 0; i < 17; i++)
             {
-                sum += int.Parse(aryFator[i]) * int.Parse(aryIdcard[i].ToString());
+                sum += int.Parse(aryFactor[i]) * int.Parse(aryIdcard[i].ToString());
             }
             int result;
             Math.DivRem(sum, 11, out result);

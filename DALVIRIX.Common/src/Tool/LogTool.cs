@@ -25,8 +25,8 @@ namespace DALVIRIX.Common.Tool
         {
             lock (_lockObj)
             {
-                Directory.CreateDirectory(DalvirixTool.DalvirixLogFolfer);
-                var file = Path.Combine(DalvirixTool.DalvirixLogFolfer, DateTime.Now.ToString("yyyyMMdd") + ".hsmslog");
+                Directory.CreateDirectory(DalvirixTool.DalvirixLogFolder);
+                var file = Path.Combine(DalvirixTool.DalvirixLogFolder, DateTime.Now.ToString("yyyyMMdd") + ".hsmslog");
                 // Shared for reading and writing, so a viewer that keeps the log open does not
                 // make logging fail.
                 using (var stream = new FileStream(file, FileMode.Append, FileAccess.Write, FileShare.ReadWrite))

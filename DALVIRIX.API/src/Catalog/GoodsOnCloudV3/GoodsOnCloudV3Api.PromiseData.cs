@@ -20,12 +20,12 @@ namespace DALVIRIX.API.Catalog.GoodsOnCloudV3
         public PromiseDataDto PostQueryPromiseData(GetPromiseDataRequest filter)
         {
             PromiseDataDto result = new PromiseDataDto();
-            string resulstStr = this.PostApiResult(ApiCollection.PostSearchPromiseDataByFilter, filter);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.PostApiResult(ApiCollection.PostSearchPromiseDataByFilter, filter);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<PromiseDataDto>(resulstStr);
+            result = JsonConvert.DeserializeObject<PromiseDataDto>(resultStr);
             return result;
         }
     }

@@ -45,12 +45,12 @@ namespace DALVIRIX.API.Catalog.GoodsOnCloudV3
         public PageResponse<SensitiveWordDto> PostQuerySensitiveWord(QuerySensitiveWordsRequest filter)
         {
             PageResponse<SensitiveWordDto> result = new PageResponse<SensitiveWordDto>();
-            string resulstStr = this.PostApiResult(ApiCollection.PostSearchSensitiveWordsByFilter, filter);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.PostApiResult(ApiCollection.PostSearchSensitiveWordsByFilter, filter);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<PageResponse<SensitiveWordDto>>(resulstStr);
+            result = JsonConvert.DeserializeObject<PageResponse<SensitiveWordDto>>(resultStr);
             return result;
         }
 
@@ -60,12 +60,12 @@ namespace DALVIRIX.API.Catalog.GoodsOnCloudV3
         public List<SensitiveWordDto> PostQueryAllSensitiveWords(QueryAllSensitiveWordsRequest filter)
         {
             var result = new List<SensitiveWordDto>();
-            string resulstStr = this.PostApiResult(ApiCollection.PostSearchAllSensitiveWords, filter);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.PostApiResult(ApiCollection.PostSearchAllSensitiveWords, filter);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<List<SensitiveWordDto>>(resulstStr);
+            result = JsonConvert.DeserializeObject<List<SensitiveWordDto>>(resultStr);
             return result;
         }
     }

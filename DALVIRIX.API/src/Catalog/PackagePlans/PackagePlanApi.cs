@@ -25,12 +25,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         public List<PackagePlanDto> PostQueryPackagePlan(SearchPackagePlansRequest filter)
         {
             List<PackagePlanDto> result = new List<PackagePlanDto>();
-            string resulstStr = this.PostApiResult(ApiCollection.PostSearchPackagePlan, filter);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.PostApiResult(ApiCollection.PostSearchPackagePlan, filter);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<List<PackagePlanDto>>(resulstStr);
+            result = JsonConvert.DeserializeObject<List<PackagePlanDto>>(resultStr);
             return result;
         }
 
@@ -41,12 +41,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         public List<SensitiveWordDto> PostQueryAllSensitiveWords(QueryAllSensitiveWordsRequest filter)
         {
             var result = new List<SensitiveWordDto>();
-            string resulstStr = this.PostApiResult(ApiCollection.PostSearchAllSensitiveWords, filter);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.PostApiResult(ApiCollection.PostSearchAllSensitiveWords, filter);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<List<SensitiveWordDto>>(resulstStr);
+            result = JsonConvert.DeserializeObject<List<SensitiveWordDto>>(resultStr);
             return result;
         }
     }

@@ -8,12 +8,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         public string PostCreatePackageOrder(CreatePackageOrderRequest request)
         {
             // The reply is read as a raw order id instead of being deserialized.
-            var resulstStr = this.PostApiResult(ApiCollection.PostCreatePackageOrder, request);
-            if (!string.IsNullOrEmpty(resulstStr))
+            var resultStr = this.PostApiResult(ApiCollection.PostCreatePackageOrder, request);
+            if (!string.IsNullOrEmpty(resultStr))
             {
                 // Strips the JSON string quotes, e.g. "\"A1\"" becomes "A1"; returns null when the
                 // reply is empty.
-                return resulstStr.Trim('\"');
+                return resultStr.Trim('\"');
             }
             return null;
         }
@@ -23,12 +23,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
             var result = new PackageOrderDto();
             // Despite the enum name starting with Post, this is issued as a GET with the order id
             // as argument.
-            string resulstStr = this.GetApiResult(ApiCollection.PostSearchPackageOrderById, orderId);
-            if (string.IsNullOrEmpty(resulstStr))
+            string resultStr = this.GetApiResult(ApiCollection.PostSearchPackageOrderById, orderId);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return result;
             }
-            result = JsonConvert.DeserializeObject<PackageOrderDto>(resulstStr);
+            result = JsonConvert.DeserializeObject<PackageOrderDto>(resultStr);
             return result;
         }
 
@@ -42,12 +42,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         {
             // The order id goes as the route argument and the request as the body; an empty reply
             // returns null, unlike the lookup above, which returns an empty DTO.
-            var resulstStr = this.PostApiResult(ApiCollection.PostPayPackageOrder, request, orderId);
-            if (string.IsNullOrEmpty(resulstStr))
+            var resultStr = this.PostApiResult(ApiCollection.PostPayPackageOrder, request, orderId);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return null;
             }
-            return JsonConvert.DeserializeObject<ChargeResultDto>(resulstStr);
+            return JsonConvert.DeserializeObject<ChargeResultDto>(resultStr);
         }
 
         /// <summary>
@@ -59,12 +59,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         {
             // Returns null on an empty reply so a polling caller can tell "no answer" from a real
             // status.
-            var resulstStr = this.GetApiResult(ApiCollection.GetPayPackageOrderStatus, orderId);
-            if (string.IsNullOrEmpty(resulstStr))
+            var resultStr = this.GetApiResult(ApiCollection.GetPayPackageOrderStatus, orderId);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return null;
             }
-            return JsonConvert.DeserializeObject<PackageOrderDto>(resulstStr);
+            return JsonConvert.DeserializeObject<PackageOrderDto>(resultStr);
         }
 
         /// <summary>
@@ -75,12 +75,12 @@ namespace DALVIRIX.API.Catalog.PackagePlans
         public bool PostConfirmOrderSplit(string orderId)
         {
             // No body is sent; only the order id is passed. An empty reply counts as failure.
-            var resulstStr = this.PostApiResult(ApiCollection.PostConfirmOrderSplit, null, orderId);
-            if (string.IsNullOrEmpty(resulstStr))
+            var resultStr = this.PostApiResult(ApiCollection.PostConfirmOrderSplit, null, orderId);
+            if (string.IsNullOrEmpty(resultStr))
             {
                 return false;
             }
-            return JsonConvert.DeserializeObject<bool>(resulstStr);
+            return JsonConvert.DeserializeObject<bool>(resultStr);
         }
     }
 }
