@@ -155,7 +155,7 @@ namespace DALVIRIX.API
                     default:
                         throw new DalvirixException(
                             DalvirixErrorCode.API_METHOD_NOT_SUPPORTED,
-                            $"不支持的匿名 API: {apiCollection.ToString()}");
+                            $"不支持的匿名 API: {apiCollection}");
                 }
 
                 var client = dalvirixHttpHandler.GetHttpClient(url);
@@ -742,7 +742,7 @@ namespace DALVIRIX.API
 
                 default:
                     // Any endpoint value without a mapping fails here before a request is sent.
-                    throw new Exception("No Api url mapped for " + apiCollection.ToString());
+                    throw new Exception("No Api url mapped for " + apiCollection);
             }
         }
     }

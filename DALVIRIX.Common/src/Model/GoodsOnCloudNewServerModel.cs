@@ -69,7 +69,7 @@ namespace DALVIRIX.Common.Model
                     return 0f;
                 }
                 // A fraction from 0 to 1, not a percent, e.g. 3 successes and 1 failure give 0.75.
-                return (float)Success / (float)(Success + Failure);
+                return (float)Success / (Success + Failure);
             }
         }
 
